@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using SunnyUI;
 using System.Windows.Forms;
 
 //使用通讯通用协议

@@ -7,7 +7,6 @@ using System.Diagnostics;
 using System.Text;
 using System.Windows.Forms;
 using Setting_Management;
-using SunnyUI;
 
 /// <summary>
 /// 串口管理类
