@@ -142,7 +142,8 @@ namespace DeviceStandIn
             var termios = new byte[128];
             tcgetattr(master, termios);
             uint cflag = BitConverter.ToUInt32(termios, 8);
-            var parity = (cflag & 0x100) == 0 ? Parity.None : (cflag & 0x200) != 0 ? Parity.Odd : Parity.Even;
+            // A pseudo-terminal drops PARENB (the kernel keeps PARODD), so Even parity reads as None here.
+            var parity = (cflag & 0x200) != 0 ? Parity.Odd : (cflag & 0x100) != 0 ? Parity.Even : Parity.None;
             var stop = (cflag & 0x40) != 0 ? StopBits.Two : StopBits.One;
             return cfgetospeed(termios) == SpeedCode(Baud) && parity == Parity && stop == StopBits;
         }
