@@ -80,22 +80,22 @@ namespace Setting_Management
                     uiComboBox5.SelectedIndex = index1;
                 }
 
-                // 设置 UART1 下拉框2 (校验位)
+                // 设置 UART1 下拉框3 (校验位)
                 string mappedValue2 = checkBit == "N" ? "None" :
                     checkBit == "E" ? "Even" :
                     checkBit == "O" ? "Odd" : "";
 
-                int index2 = uiComboBox6.FindString(mappedValue2);
+                int index2 = uiComboBox7.FindString(mappedValue2);
                 if (index2 != -1)
                 {
-                    uiComboBox6.SelectedIndex = index2;
+                    uiComboBox7.SelectedIndex = index2;
                 }
 
-                // 设置 UART1 下拉框3 (停止位)
-                int index3 = uiComboBox7.FindString(stopBit);
+                // 设置 UART1 下拉框2 (停止位)
+                int index3 = uiComboBox6.FindString(stopBit);
                 if (index3 != -1)
                 {
-                    uiComboBox7.SelectedIndex = index3;
+                    uiComboBox6.SelectedIndex = index3;
                 }
 
                 uiButton10.Text = "查询成功";
@@ -121,22 +121,22 @@ namespace Setting_Management
                     uiComboBox8.SelectedIndex = index4;
                 }
 
-                // 设置 UART2 下拉框2 (校验位)
+                // 设置 UART2 下拉框3 (校验位)
                 string mappedValue2 = checkBit == "N" ? "None" :
                     checkBit == "E" ? "Even" :
                     checkBit == "O" ? "Odd" : "";
 
-                int index5 = uiComboBox9.FindString(mappedValue2);
+                int index5 = uiComboBox10.FindString(mappedValue2);
                 if (index5 != -1)
                 {
-                    uiComboBox9.SelectedIndex = index5;
+                    uiComboBox10.SelectedIndex = index5;
                 }
 
-                // 设置 UART2 下拉框3 (停止位)
-                int index6 = uiComboBox10.FindString(stopBit);
+                // 设置 UART2 下拉框2 (停止位)
+                int index6 = uiComboBox9.FindString(stopBit);
                 if (index6 != -1)
                 {
-                    uiComboBox10.SelectedIndex = index6;
+                    uiComboBox9.SelectedIndex = index6;
                 }
 
                 uiButton10.Text = "查询成功";
@@ -846,22 +846,22 @@ namespace Setting_Management
                     uiComboBox15.SelectedIndex = index1;
                 }
 
-                // 设置 UART1 下拉框2 (校验位)
+                // 设置 UART1 下拉框3 (校验位)
                 string mappedValue2 = checkBit == "N" ? "None" :
                     checkBit == "E" ? "Even" :
                     checkBit == "O" ? "Odd" : "";
 
-                int index2 = uiComboBox16.FindString(mappedValue2);
+                int index2 = uiComboBox17.FindString(mappedValue2);
                 if (index2 != -1)
                 {
-                    uiComboBox16.SelectedIndex = index2;
+                    uiComboBox17.SelectedIndex = index2;
                 }
 
-                // 设置 UART1 下拉框3 (停止位)
-                int index3 = uiComboBox17.FindString(stopBit);
+                // 设置 UART1 下拉框2 (停止位)
+                int index3 = uiComboBox16.FindString(stopBit);
                 if (index3 != -1)
                 {
-                    uiComboBox17.SelectedIndex = index3;
+                    uiComboBox16.SelectedIndex = index3;
                 }
             }
 
@@ -878,22 +878,22 @@ namespace Setting_Management
                     uiComboBox18.SelectedIndex = index4;
                 }
 
-                // 设置 UART2 下拉框2 (校验位)
+                // 设置 UART2 下拉框3 (校验位)
                 string mappedValue2 = checkBit == "N" ? "None" :
                     checkBit == "E" ? "Even" :
                     checkBit == "O" ? "Odd" : "";
 
-                int index5 = uiComboBox19.FindString(mappedValue2);
+                int index5 = uiComboBox20.FindString(mappedValue2);
                 if (index5 != -1)
                 {
-                    uiComboBox19.SelectedIndex = index5;
+                    uiComboBox20.SelectedIndex = index5;
                 }
 
-                // 设置 UART2 下拉框3 (停止位)
-                int index6 = uiComboBox20.FindString(stopBit);
+                // 设置 UART2 下拉框2 (停止位)
+                int index6 = uiComboBox19.FindString(stopBit);
                 if (index6 != -1)
                 {
-                    uiComboBox20.SelectedIndex = index6;
+                    uiComboBox19.SelectedIndex = index6;
                 }
 
                 uiButton16.Text = "查询成功";
