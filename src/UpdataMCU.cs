@@ -122,9 +122,7 @@ public class UpdataMCU
     public List<string> ImageCut(string filePath)
     {
         int chunkSize = 512;
-        // Reading stops once this many bytes have been read, whole 512-byte chunks at a time, so
-        // at most 10 chunks (5120 bytes) are produced.
-        int nUpgradeTotalPacket = 4784;
+        // The whole file is cut into 512-byte chunks; only the last one may be shorter.
         List<string> ImageInfo = new List<string>();
         using (FileStream fileStream = new FileStream(filePath, FileMode.Open, FileAccess.Read))
         {
@@ -132,8 +130,8 @@ public class UpdataMCU
             int bytesRead;
             int totalBytesRead = 0;
             int CNT = 0;
-            // 按块循环读取数据，直到已读取的总字节数达到上限
-            while (totalBytesRead < nUpgradeTotalPacket && (bytesRead = fileStream.Read(buffer, 0, buffer.Length)) > 0)
+            // 按块循环读取数据，直到文件读完
+            while ((bytesRead = fileStream.Read(buffer, 0, buffer.Length)) > 0)
             {
                 // 处理读取到的数据块buffer[0 ... bytesRead - 1]
                 StringBuilder hexString = new StringBuilder(bytesRead * 2);

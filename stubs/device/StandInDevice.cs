@@ -133,6 +133,8 @@ namespace DeviceStandIn
                     : TextLine();
                 if (used == 0)
                     return;
+                if (input[0] >= 0xE0)
+                    Commands.Add(input[0].ToString("X2"));
                 input.RemoveRange(0, used);
             }
         }
