@@ -29,6 +29,11 @@ namespace Setting_Management.Tests
 
         public string Text(string name) => Ui.Get<System.Windows.Forms.Control>(Form, name).Text;
 
+        public string[] Selected(params string[] boxes)
+        {
+            return Array.ConvertAll(boxes, box => (string)Control<UIComboBox>(box).SelectedItem);
+        }
+
         public void Click(string handler)
         {
             Ui.Click(Form, handler);

@@ -11,11 +11,6 @@ namespace Setting_Management.Tests
                 bench.Control<UIComboBox>((string)boxesAndItems[i]).SelectedItem = boxesAndItems[i + 1];
         }
 
-        private static string[] Shown(Bench bench, params string[] boxes)
-        {
-            return System.Array.ConvertAll(boxes, b => (string)bench.Control<UIComboBox>(b).SelectedItem);
-        }
-
         [Fact]
         public void QueryUarts_ShowsTheDevicesBaudStopBitsAndParity()
         {
@@ -27,8 +22,8 @@ namespace Setting_Management.Tests
                     bench.Device.Rs485 = new[] { "38400", "O", "2" };
                     bench.SwitchOn();
                     bench.Click("uiButton10_Click");
-                    Assert.Equal(new[] { "57600", "2", "Even" }, Shown(bench, "uiComboBox5", "uiComboBox6", "uiComboBox7"));
-                    Assert.Equal(new[] { "38400", "2", "Odd" }, Shown(bench, "uiComboBox8", "uiComboBox9", "uiComboBox10"));
+                    Assert.Equal(new[] { "57600", "2", "Even" }, bench.Selected("uiComboBox5", "uiComboBox6", "uiComboBox7"));
+                    Assert.Equal(new[] { "38400", "2", "Odd" }, bench.Selected("uiComboBox8", "uiComboBox9", "uiComboBox10"));
                 }
             });
         }

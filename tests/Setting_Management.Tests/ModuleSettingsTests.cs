@@ -5,11 +5,6 @@ namespace Setting_Management.Tests
 {
     public class ModuleSettingsTests
     {
-        private static string[] Shown(Bench bench, params string[] boxes)
-        {
-            return System.Array.ConvertAll(boxes, b => (string)bench.Control<UIComboBox>(b).SelectedItem);
-        }
-
         [Fact]
         public void QueryChannel_ShowsTheModulesChannel()
         {
@@ -59,8 +54,8 @@ namespace Setting_Management.Tests
                     bench.Device.Rs485 = new[] { "115200", "E", "2" };
                     bench.SwitchOn(module: true);
                     bench.Click("uiButton16_Click");
-                    Assert.Equal(new[] { "2400", "2", "Odd" }, Shown(bench, "uiComboBox15", "uiComboBox16", "uiComboBox17"));
-                    Assert.Equal(new[] { "115200", "2", "Even" }, Shown(bench, "uiComboBox18", "uiComboBox19", "uiComboBox20"));
+                    Assert.Equal(new[] { "2400", "2", "Odd" }, bench.Selected("uiComboBox15", "uiComboBox16", "uiComboBox17"));
+                    Assert.Equal(new[] { "115200", "2", "Even" }, bench.Selected("uiComboBox18", "uiComboBox19", "uiComboBox20"));
                 }
             });
         }
