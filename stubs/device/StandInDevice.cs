@@ -44,6 +44,7 @@ namespace DeviceStandIn
         private volatile bool stopped;
         private readonly List<byte> input = new List<byte>();
         private byte[] mcuHeader;
+        private string mcuTarget;
         private readonly Dictionary<int, byte[]> mcuPackets = new Dictionary<int, byte[]>();
         private readonly List<byte> moduleImage = new List<byte>();
         private byte[] moduleMd5;
@@ -112,10 +113,7 @@ namespace DeviceStandIn
                 {
                     idle += 20;
                 }
-                lock (this)
-                {
-                    Process(idle);
-                }
+                Process(idle);
             }
         }
 
@@ -384,6 +382,7 @@ namespace DeviceStandIn
             if (target == current)
                 return 0x1A;
             mcuHeader = header;
+            mcuTarget = target;
             mcuPackets.Clear();
             frames = Frames.Mcu;
             return 0x11;
@@ -400,8 +399,7 @@ namespace DeviceStandIn
             byte[] image = Enumerable.Range(0, count).SelectMany(seq => mcuPackets[seq]).ToArray();
             if (image.Length != length || !Md5(image).SequenceEqual(mcuHeader.Skip(7).Take(16)))
                 return 0x05;
-            uint bits = (uint)(mcuHeader[23] << 24 | mcuHeader[24] << 16 | mcuHeader[25] << 8 | mcuHeader[26]);
-            McuVersion = (bits >> 19 & 3) + "." + (bits >> 15 & 0xF) + "." + (bits >> 10 & 0x1F);
+            McuVersion = mcuTarget;
             mcuHeader = null;
             return 0x00;
         }

@@ -29,6 +29,13 @@ namespace Setting_Management.Tests
 
         public string Text(string name) => Ui.Get<System.Windows.Forms.Control>(Form, name).Text;
 
+        /// <summary>Selects items by their text: box, item, box, item, ...</summary>
+        public void Choose(params string[] boxesAndItems)
+        {
+            for (int i = 0; i < boxesAndItems.Length; i += 2)
+                Control<UIComboBox>(boxesAndItems[i]).SelectedItem = boxesAndItems[i + 1];
+        }
+
         public string[] Selected(params string[] boxes)
         {
             return Array.ConvertAll(boxes, box => (string)Control<UIComboBox>(box).SelectedItem);

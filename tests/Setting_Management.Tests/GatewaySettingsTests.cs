@@ -5,12 +5,6 @@ namespace Setting_Management.Tests
 {
     public class GatewaySettingsTests
     {
-        private static void Choose(Bench bench, params object[] boxesAndItems)
-        {
-            for (int i = 0; i < boxesAndItems.Length; i += 2)
-                bench.Control<UIComboBox>((string)boxesAndItems[i]).SelectedItem = boxesAndItems[i + 1];
-        }
-
         [Fact]
         public void QueryUarts_ShowsTheDevicesBaudStopBitsAndParity()
         {
@@ -42,7 +36,7 @@ namespace Setting_Management.Tests
                     bench.Idle();
 
                     bench.Control<UICheckBox>("uiCheckBox1").Checked = true;
-                    Choose(bench, "uiComboBox5", "115200", "uiComboBox6", "2", "uiComboBox7", "Odd");
+                    bench.Choose("uiComboBox5", "115200", "uiComboBox6", "2", "uiComboBox7", "Odd");
                     bench.Click("uiButton11_Click");
                     Assert.Equal(new[] { "115200", "O", "2" }, bench.Device.Rs232);
                     Assert.Equal(new[] { "9600", "N", "1" }, bench.Device.Rs485);
@@ -99,7 +93,7 @@ namespace Setting_Management.Tests
                     bench.SwitchOn();
                     bench.Control<UIComboBox>("uiComboBox11").SelectedIndex = 3;
                     bench.Control<UIComboBox>("uiComboBox12").SelectedIndex = 1;
-                    Choose(bench, "uiComboBox5", "4800", "uiComboBox6", "2", "uiComboBox7", "Odd",
+                    bench.Choose("uiComboBox5", "4800", "uiComboBox6", "2", "uiComboBox7", "Odd",
                         "uiComboBox8", "19200", "uiComboBox9", "1", "uiComboBox10", "Even");
                     bench.Click("uiButton12_Click");
                     Assert.Equal(5009, bench.Device.DownlinkTenthsMHz);

@@ -73,9 +73,7 @@ namespace Setting_Management.Tests
                     bench.Idle();
 
                     bench.Control<UICheckBox>("uiCheckBox4").Checked = true;
-                    bench.Control<UIComboBox>("uiComboBox18").SelectedItem = "57600";
-                    bench.Control<UIComboBox>("uiComboBox19").SelectedItem = "2";
-                    bench.Control<UIComboBox>("uiComboBox20").SelectedItem = "Even";
+                    bench.Choose("uiComboBox18", "57600", "uiComboBox19", "2", "uiComboBox20", "Even");
                     bench.Click("uiButton17_Click");
                     Assert.Equal(new[] { "57600", "E", "2" }, bench.Device.Rs485);
                     Assert.Equal(new[] { "9600", "N", "1" }, bench.Device.Rs232);
@@ -92,8 +90,7 @@ namespace Setting_Management.Tests
                 using (var bench = new Bench())
                 {
                     bench.SwitchOn(module: true);
-                    bench.Control<UIComboBox>("uiComboBox15").SelectedItem = "4800";
-                    bench.Control<UIComboBox>("uiComboBox18").SelectedItem = "38400";
+                    bench.Choose("uiComboBox15", "4800", "uiComboBox18", "38400");
                     bench.Click("uiButton4_Click");
                     Assert.Equal(new[] { "4800", "N", "1" }, bench.Device.Rs232);
                     Assert.Equal(new[] { "38400", "N", "1" }, bench.Device.Rs485);
