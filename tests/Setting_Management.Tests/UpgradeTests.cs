@@ -59,6 +59,8 @@ namespace Setting_Management.Tests
                     bench.SwitchOn();
                     bench.Click("uiSymbolButton1_Click");
                     Assert.True(bench.Control<UIPanel>("uiPanel1").Visible);
+                    // the OTA button stands in front of the panel, so it must lie outside it
+                    Assert.False(bench.Control<UIPanel>("uiPanel1").Bounds.IntersectsWith(bench.Control<UIButton>("uiSymbolButton1").Bounds));
                     Assert.Equal("当前MCU版本:1.2.5", bench.Text("uiLabel11").TrimEnd());
                     Assert.Equal("当前通信版本:07.20", bench.Text("uiLabel13").TrimEnd());
                     Assert.False(bench.Control<UIButton>("uiButton10").Enabled);
