@@ -11,9 +11,8 @@ public class Protocol
     /// </summary>
     public void Clear()
     {
-        // m_ucRet_StateCode is not reset here, so FrameInfo can show the previous frame's status
-        // after Clear.
         m_usCmdCode = 0;
+        m_ucRet_StateCode = 0;
         m_usDataLen = 0;
         m_usCRC16Val = 0;
         m_lsData.Clear();
@@ -177,11 +176,11 @@ public class Protocol
             {
                 if (lsRetFrame[i] == 0x0D)
                 {
-                    // If byte 0 is 0x0D, the index i-1 is -1 and ArgumentOutOfRangeException is
-                    // thrown.
-                    if (lsRetFrame[i - 1] == 0x0A)
+                    // A 0x0D at byte 0 has no byte before it, so it cannot end the tail.
+                    if (i > 0 && lsRetFrame[i - 1] == 0x0A)
                     {
-                        nFrameDataLen = i - 2;
+                        // The frame ends with this 0x0D, so it is i+1 bytes long.
+                        nFrameDataLen = i + 1;
                         bSearchEndTail = true;
                         break;
                     }

@@ -133,9 +133,8 @@ public class SerialPortManager
         //如果为1200或2400波特率，则写入过程可能较长，设置为400ms
         if (baudRate == 1200 || baudRate == 2400 )
         {
-            // This sets the SerialPort's own timeout before Open. Readline overwrites it with
-            // ReadTimeout on its first call.
-            serialPort.ReadTimeout = 400;
+            // The property is set too, so that Readline and Readlines keep 400 ms on this port.
+            serialPort.ReadTimeout = ReadTimeout = 400;
         }
         try
         {
@@ -198,7 +197,7 @@ public class SerialPortManager
             Console.WriteLine("Command Sent:" + command);
 
             // The delay is ReadTimeout: 200 ms by default, or 1000 ms after opening at 1200 or
-            // 2400 baud.
+            // 2400 baud (400 ms after FindPort at those rates).
             responseReceivedEvent.WaitOne(ReadTimeout);
             
            
@@ -330,6 +329,8 @@ public class SerialPortManager
 
         // 取消串口监测事件
         serialPort.DataReceived -= DataReceivedHandler;
+        // ReadLine waits at most ReadTimeout for a line end, as in Readline.
+        serialPort.ReadTimeout = ReadTimeout;
 
         // 修改标志，表示正在读取串口
         readFinish = 0;
@@ -375,10 +376,11 @@ public class SerialPortManager
     public List<string> Readlines()
     {
         //取消串口监测事件
-        serialPort.DataReceived -= DataReceivedHandler;
+        if (serialPort != null) serialPort.DataReceived -= DataReceivedHandler;
         List<string> receivedList = new List<string>();
         if (SeriesPortsIsOpen())
         {
+            serialPort.ReadTimeout = ReadTimeout;
             //接收到串口中所有内容
             while(serialPort.BytesToRead > 0)
             {
@@ -425,6 +427,7 @@ public class SerialPortManager
         List<string> strings = new List<string>();
         if (SeriesPortsIsOpen())
         {
+            serialPort.ReadTimeout = ReadTimeout;
             while (serialPort.BytesToRead >0)
             {
                 try

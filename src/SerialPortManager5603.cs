@@ -99,15 +99,15 @@ public class SerialPortManager5603
         string       portName = serialSettings[0];
         baudRate              = Convert.ToInt32(serialSettings[1]);
         int          dataBits = Convert.ToInt32(serialSettings[2]);
-        // Unlike OpenPort, this does not map "1.5", so that setting throws here.
-        StopBits     stopBits = (StopBits)   Enum.Parse(typeof(StopBits),  serialSettings[3]);
+        // As in OpenPort, "1.5" is mapped to the OnePointFive name.
+        StopBits     stopBits = (StopBits)   Enum.Parse(typeof(StopBits),  serialSettings[3] == "1.5" ? "OnePointFive" : serialSettings[3]);
         Parity       parity   = (Parity)     Enum.Parse(typeof(Parity),    serialSettings[4]);
         // 初始化串口对象
         serialPort = new SerialPort(portName, baudRate, parity, dataBits, stopBits);
         //如果为1200或2400波特率，则写入过程可能较长，设置为400ms
         if (baudRate == 1200 || baudRate == 2400)
         {
-            serialPort.ReadTimeout = 400;
+            serialPort.ReadTimeout = ReadTimeout = 400;
         }
         try
         {
@@ -195,9 +195,8 @@ public class SerialPortManager5603
         responseReceivedEvent.Reset();
         if ((serialPort != null) && serialPort.IsOpen)
         {
-            // WriteLine appends the port's NewLine after the explicit "\r\n", so the line ends
-            // with an extra terminator, "\n" by default.
-            serialPort.WriteLine("AT+SEND="+ add +","+ length.ToString() + "," + command + "\r\n");
+            // The line already ends with "\r\n", so Write is used and no NewLine is added.
+            serialPort.Write("AT+SEND="+ add +","+ length.ToString() + "," + command + "\r\n");
             Console.WriteLine("AT+SEND="+add+ "," + length.ToString()+ ","+ command);
         }
     }
@@ -279,6 +278,7 @@ public class SerialPortManager5603
         List<string> strings = new List<string>();
         if (SeriesPortsIsOpen())
         {
+            serialPort.ReadTimeout = ReadTimeout;
             while (serialPort.BytesToRead > 0)
             {
                 try
@@ -433,10 +433,9 @@ public class SerialPortManager5603
     {
         List<byte> bytes = new List<byte>();
 
-        // stopwatch is never started before the loop, so at first Elapsed is 0 and the 50 ms idle
-        // window is measured only from the first Restart. If no data arrives, the loop does not
-        // end by itself. stopwatchTimeout is started but never read.
-        Stopwatch stopwatch = new Stopwatch();
+        // The 50 ms idle window starts here and again at each Restart, so the loop also ends when
+        // no data arrives. stopwatchTimeout is started but never read.
+        Stopwatch stopwatch = Stopwatch.StartNew();
         Stopwatch stopwatchTimeout = new Stopwatch();
         stopwatchTimeout.Start();
         while (stopwatch.ElapsedMilliseconds < 50 || serialPort.BytesToRead > 0)
@@ -473,9 +472,17 @@ public class SerialPortManager5603
                 var parts = byteString.Substring(6).Split(',');
                 Console.WriteLine("源地址: " + parts[0]);
                 Console.WriteLine("底噪: " + parts[parts.Length - 1]);
-                // This decodes the payload hex two digits at a time, so "4142" becomes "AB". An
-                // odd-length payload throws on the last Substring.
-                string translatedData = Encoding.Default.GetString(Enumerable.Range(0, parts[2].Length).Where(x => x % 2 == 0).Select(x => Convert.ToByte(parts[2].Substring(x, 2), 16)).ToArray());
+                // This decodes the payload hex two digits at a time, so "4142" becomes "AB". A
+                // payload of odd length or with non-hex text is passed on as it came.
+                string translatedData;
+                try
+                {
+                    translatedData = Encoding.Default.GetString(Enumerable.Range(0, parts[2].Length).Where(x => x % 2 == 0).Select(x => Convert.ToByte(parts[2].Substring(x, 2), 16)).ToArray());
+                }
+                catch (Exception)
+                {
+                    translatedData = parts[2];
+                }
                 Console.WriteLine("数据" + translatedData);
                 AddrNoiseTranslateEvent?.Invoke(parts[0], parts[parts.Length - 1], translatedData);
                     DataReceivedEvent?.Invoke(byteString);

@@ -142,11 +142,11 @@ public class UpdataMCU
                 // The counter is cast to byte, so sequence numbers wrap to 0 after 255.
                 string formattedCnt = ((byte)CNT).ToString("X4");//10进制计数变16进制
                 string formattedBytesLength = (hexString.Length / 2).ToString("X4");//计算每个包的长度并转16进制
-                // Each entry is the 4-hex-digit sequence, a fixed 0200 (512) length field, then
-                // the chunk in hex; a short final chunk still carries 0200.
-                string itemarry = formattedCnt + "0200" + hexString.ToString();//构造包的字段  1packet=516Byte
+                // Each entry is the 4-hex-digit sequence, the chunk's length (0200 for a full 512
+                // bytes, less for a short final chunk), then the chunk in hex.
+                string itemarry = formattedCnt + formattedBytesLength + hexString.ToString();//构造包的字段  1packet=516Byte
                 ImageInfo.Add(itemarry);
-                System.Console.WriteLine(formattedCnt + "0200" + hexString.ToString());
+                System.Console.WriteLine(formattedCnt + formattedBytesLength + hexString.ToString());
                 totalBytesRead += bytesRead;
                 CNT++;
             }

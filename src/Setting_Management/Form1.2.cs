@@ -562,7 +562,8 @@ namespace Setting_Management
                 Console.WriteLine("包信息：" + dataPkt.ImageDataPktInfo(nSeq++));
 
                 bool success = TxUpgradeData_And_RxAck(nSeq, dataPkt.m_lsTotalPktData);
-                if (bEof)
+                // The last packet counts only when it was acknowledged too.
+                if (bEof && success)
                 {
                     Console.WriteLine("最后一包升级完成");
                     return true;
@@ -721,7 +722,7 @@ namespace Setting_Management
                 uiSwitch3.Active = false;
                 return;
             }
-            uiProcessBar2.Value = 0;
+            uiProcessBar1.Value = 0;
             updataStaute = false;
             otaOut1("正在恢复版本");
             MessageBox.Show("升级失败", "失败", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -852,9 +853,9 @@ namespace Setting_Management
                 List<string> SerialPortRecv1 = spManager.Readlines();
                 List<string> SerialPortRecv2 = spManager.Readlines();
 
-                // At least four lines are needed across both reads. The first line of each read is
-                // shown as the MCU and the communication version.
-                if ((SerialPortRecv1.Count + SerialPortRecv2.Count) >= 4)
+                // At least four lines are needed across both reads, and each read must hold one.
+                // The first line of each read is shown as the MCU and the communication version.
+                if ((SerialPortRecv1.Count + SerialPortRecv2.Count) >= 4 && SerialPortRecv1.Count > 0 && SerialPortRecv2.Count > 0)
                 {
                     //获取mcu版本号
                     uiLabel11.Text = "当前MCU版本:" + SerialPortRecv1[0];

@@ -388,12 +388,12 @@ namespace Setting_Management
                 PortsName = System.IO.Ports.SerialPort.GetPortNames();
                 List<string> portOpts = new List<string>();
 
-                // SelectedItem is not null here because Form1_Load sets SelectedIndex to 0 on
-                // every combo box.
+                // Form1_Load sets SelectedIndex to 0 on every combo box, but the port list may
+                // have no selection; that port is then not found below.
                 baudrate = this.uiComboBox2.SelectedItem.ToString();
                 portOpts.AddRange(new[]
                 {
-                    this.uiComboBox1.SelectedItem.ToString(),
+                    this.uiComboBox1.SelectedItem?.ToString(),
                     this.uiComboBox2.SelectedItem.ToString(),
                     "8",  //无
                     this.uiComboBox3.SelectedItem.ToString(),
@@ -401,10 +401,12 @@ namespace Setting_Management
                 });
 
                 // The port list is read again here because the selected port may have been
-                // unplugged since Form1_Load. If it is gone, the method returns without opening
-                // anything.
+                // unplugged since Form1_Load. If it is gone, the switch goes back off and the
+                // method returns without opening anything.
                 if (!PortsName.Contains(this.uiComboBox1.SelectedItem))
                 {
+                    uiSwitch1.Active = false;
+                    uiLabel1.Text = "请插入串口并刷新";
                     uiSwitch1.Enabled = true;
                     return;
                 }
@@ -595,7 +597,7 @@ namespace Setting_Management
             // 如果没有找到波特率，显示错误消息
             if (!baudRateFound)
             {
-                MessageBox.Show("无法找到对应波特率", "查找失败", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("无法找到对应波特率" + (error == "" ? "" : "\n" + error), "查找失败", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 uiLabel1.Text = "查找失败，请检查硬件是否处于配置模式";
             }
             uiButton13.Enabled = true; // 重新启用按钮
@@ -659,7 +661,7 @@ namespace Setting_Management
             temp_buffer1.RemoveAll(string.IsNullOrWhiteSpace);
 
             // After blank lines are removed, a reply of exactly one line holds no device rows, so
-            // the loading text is left in place.
+            // the list is not filled here and the placeholder below replaces the loading text.
             if (temp_buffer1 != null && temp_buffer1.Count != 1)
             {
                 uiListBox2.Items.Clear();
@@ -688,7 +690,7 @@ namespace Setting_Management
 
             }
             // If no device row was added, a placeholder is shown instead of an empty list.
-            if (uiListBox2.Count < 1)
+            if (uiListBox2.Count < 1 || temp_buffer1.Count == 1)
             {
                 uiListBox2.Items.Clear();
                 uiListBox2.Items.Add("当前无设备");

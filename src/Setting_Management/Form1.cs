@@ -259,6 +259,11 @@ namespace Setting_Management
 
         private void uiButton12_Click(object sender, EventArgs e) // 一键同步
         {
+            if (isOperationInProgress)
+            {
+                return;
+            }
+
             uiButton12.Enabled = false;
             roundprocess(200);
             // Ticking both boxes makes uiButton11 write both the RS232 and RS485 settings.
@@ -510,7 +515,7 @@ namespace Setting_Management
                 // 串口参数列表
                 List<string> parameters =
                 new List<string>
-                { uiComboBox21.SelectedItem.ToString(), uiComboBox22.SelectedItem.ToString(), "8",
+                { uiComboBox21.SelectedItem?.ToString(), uiComboBox22.SelectedItem.ToString(), "8",
                   uiComboBox23.SelectedItem.ToString(), uiComboBox24.SelectedItem.ToString()};
                 // 在控制台打印列表的内容
                 string output = string.Join(", ", parameters);
@@ -554,6 +559,7 @@ namespace Setting_Management
                 }
                 else
                 {
+                    uiSwitch3.Active = false;
                     SetControlsEnabled1(false);
                     uiLabel7.Text = "请插入串口并刷新";
                 }
@@ -739,7 +745,7 @@ namespace Setting_Management
             }
 
             isOperationInProgress = true;
-            uiButton5.Enabled = false;
+            uiButton15.Enabled = false;
             roundprocess2(200);
 
             // 获取当前选中的信道编号
@@ -774,7 +780,7 @@ namespace Setting_Management
             }
 
             spManager2.Monitorstar();
-            uiButton5.Enabled = true;
+            uiButton15.Enabled = true;
             Task.Delay(stopTime).GetAwaiter().OnCompleted(() =>
             {
                 isOperationInProgress = false;
@@ -789,7 +795,7 @@ namespace Setting_Management
             }
 
             isOperationInProgress = true;
-            uiButton6.Enabled = false;
+            uiButton16.Enabled = false;
             roundprocess2(200);
             spManager2.Sendcommand("AT+UART?");
             //解析返回结果
@@ -905,7 +911,7 @@ namespace Setting_Management
             }
 
             spManager2.Monitorstar();
-            uiButton6.Enabled = true;
+            uiButton16.Enabled = true;
             Task.Delay(stopTime).GetAwaiter().OnCompleted(() =>
             {
                 isOperationInProgress = false;

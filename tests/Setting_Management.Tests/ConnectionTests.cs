@@ -1,4 +1,9 @@
+using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Text;
+using System.Threading.Tasks;
+using DeviceStandIn;
 using Sunny.UI;
 using Xunit;
 
@@ -50,6 +55,32 @@ namespace Setting_Management.Tests
         }
 
         [Fact]
+        public void GatewayManager_ReadsNothingBeforeAPortAndStopsOnALineWithoutEnd()
+        {
+            var manager = new SerialPortManager();
+            Assert.Empty(manager.Readlines());
+            Assert.Equal(0, manager.GetLastStatusCode());
+
+            using (var device = new StandInDevice())
+            {
+                device.Start("/dev/ttyUSB63");
+                foreach (var read in new Func<object>[] { manager.ReadToEndSignal, manager.Readlines, manager.ReadLines })
+                {
+                    manager.OpenPort(new List<string> { "/dev/ttyUSB63", "9600", "8", "One", "None" });
+                    try
+                    {
+                        device.Deliver(Encoding.ASCII.GetBytes("+MODE"));
+                        Assert.True(Task.Run(read).Wait(5000));
+                    }
+                    finally
+                    {
+                        manager.ClosePort();
+                    }
+                }
+            }
+        }
+
+        [Fact]
         public void GatewaySwitch_AtSettingsTheDeviceDoesNotUse_TimesOutAndSwitchesOff()
         {
             Ui.Run(() =>
@@ -61,6 +92,11 @@ namespace Setting_Management.Tests
                     Assert.Equal("连接超时请检查串口配置", bench.Text("uiLabel1"));
                     Assert.False(bench.Control<UISwitch>("uiSwitch1").Active);
                     Assert.False(bench.Control<UIButton>("uiButton10").Enabled);
+
+                    // no port chosen
+                    bench.Control<UIComboBox>("uiComboBox1").SelectedIndex = -1;
+                    bench.Control<UISwitch>("uiSwitch1").Active = true;
+                    Assert.True(bench.Control<UISwitch>("uiSwitch1").Enabled);
                 }
             });
         }
@@ -121,6 +157,12 @@ namespace Setting_Management.Tests
                     bench.SwitchOn(module: true);
                     Assert.Equal("连接超时请检查串口设置", bench.Text("uiLabel7"));
                     Assert.False(bench.Control<UISwitch>("uiSwitch3").Active);
+
+                    // no port chosen
+                    bench.Control<UIComboBox>("uiComboBox21").SelectedIndex = -1;
+                    bench.Control<UISwitch>("uiSwitch3").Active = true;
+                    Assert.Equal("请插入串口并刷新", bench.Text("uiLabel7"));
+                    Assert.True(bench.Control<UISwitch>("uiSwitch3").Enabled);
                 }
             });
         }

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using System.Threading.Tasks;
 using DeviceStandIn;
 using Xunit;
 
@@ -69,8 +70,40 @@ namespace Setting_Management.Tests
                     Ui.Call(link, "DataReceivedHandler", null, null);
                     device.Deliver(new byte[] { 0x01, 0x2C, 0xA6, (byte)'h', (byte)'i' });
                     Ui.Call(link, "DataReceivedHandler", null, null);
+                    device.Deliver(Encoding.ASCII.GetBytes("+NNMI:0002,2,414,-91\r\n"));
+                    Ui.Call(link, "DataReceivedHandler", null, null);
                     Assert.Equal(new[] { "0001", "-90", "ABCD" }, seen[0]);
                     Assert.Equal(new[] { "300", "-90", "hi" }, seen[1]);
+                    // a payload of odd length is passed on undecoded
+                    Assert.Equal(new[] { "0002", "-91", "414" }, seen[2]);
+
+                    // the event came, but the bytes were already read: the handler still ends
+                    Assert.True(Task.Run(() => Ui.Call(link, "DataReceivedHandler", null, null)).Wait(5000));
+
+                    // a line that never ends: the read stops after the port's timeout
+                    device.Deliver(Encoding.ASCII.GetBytes("+MODE"));
+                    Assert.True(Task.Run(() => link.Readlines()).Wait(5000));
+                }
+                finally
+                {
+                    link.ClosePort();
+                }
+            }
+        }
+
+        [Fact]
+        public void FindPort_TakesOneAndAHalfStopBitsAndKeepsTheSlowRateTimeout()
+        {
+            using (var device = new StandInDevice())
+            {
+                device.Start("/dev/ttyUSB62");
+                var link = new SerialPortManager5603();
+                link.FindPort(new List<string> { "/dev/ttyUSB62", "1200", "8", "1.5", "None" });
+                try
+                {
+                    Assert.True(link.SeriesPortsIsOpen());
+                    Assert.Equal("TIME OUT", link.Readline());
+                    Assert.Equal(400, link.serialPort.ReadTimeout);
                 }
                 finally
                 {

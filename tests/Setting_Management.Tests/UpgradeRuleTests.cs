@@ -38,6 +38,8 @@ namespace Setting_Management.Tests
             Assert.True(protocol.Parse_RetData(Reply(0x06)));
             Assert.Equal(0xE3, protocol.m_usCmdCode);
             Assert.Equal(0x06, protocol.m_ucRet_StateCode);
+            // bytes after the tail: the frame ends at the tail's 0x0D
+            Assert.True(protocol.Parse_RetData(Reply(0x00).Concat(new byte[] { 0x00 }).ToList()));
 
             Assert.False(protocol.Parse_RetData(Reply(0x00).Take(6).ToList()));
             Assert.Equal("返回帧总长度校验失败!", protocol.m_strFailInfo);
@@ -96,13 +98,14 @@ namespace Setting_Management.Tests
         }
 
         [Fact]
-        public void ImageCut_CutsTheWholeFileIntoNumberedChunks()
+        public void ImageCut_CutsTheWholeFileIntoNumberedChunksWithTheirLengths()
         {
             var data = new byte[6000];
             new Random(2).NextBytes(data);
             var packets = new UpdataMCU().ImageCut(UpgradeTests.TempFile("1.2.3_1.2.4_TP5601.bin", data));
             Assert.Equal(12, packets.Count);
-            Assert.Equal("000B0200", packets[11].Substring(0, 8));
+            Assert.Equal("000A0200", packets[10].Substring(0, 8));
+            Assert.Equal("000B0170", packets[11].Substring(0, 8));
             Assert.Equal((6000 - 11 * 512) * 2, packets[11].Length - 8);
             Assert.Equal(data, packets.SelectMany(p => Enumerable.Range(0, (p.Length - 8) / 2)
                 .Select(i => Convert.ToByte(p.Substring(8 + 2 * i, 2), 16))).ToArray());

@@ -40,11 +40,12 @@ namespace Setting_Management.Tests
             return image.ToArray();
         }
 
-        private static string ModuleImage(byte middleType)
+        private static string ModuleImage(byte middleType, byte md5Change = 0)
         {
             var data1 = Enumerable.Range(0, 300).Select(i => (byte)i).ToArray();
             var data2 = Enumerable.Range(0, 200).Select(i => (byte)(i * 7)).ToArray();
             var md5 = MD5.Create().ComputeHash(data1.Concat(data2).ToArray());
+            md5[0] ^= md5Change;
             return TempFile("V07.19_07.18_COMM_5601_250109.bin", Records(
                 (0x00, new byte[] { 1, 2, 3, 4 }), (0x01, data1), (middleType, data2), (0xFC, md5), (0xFE, new byte[0])));
         }
@@ -193,6 +194,13 @@ namespace Setting_Management.Tests
                     UpgradeMcu(bench, dialogs, ModuleImage(0x07));
                     Assert.StartsWith("失败:升级失败", dialogs.Messages[0]);
                     Assert.Equal(2 + 3, bench.Device.Commands.Count(c => c == "E3"));
+                }
+                // the last record, refused for a wrong image MD5
+                using (var bench = new Bench())
+                using (var dialogs = new Dialogs())
+                {
+                    UpgradeMcu(bench, dialogs, ModuleImage(0x01, 0xFF));
+                    Assert.StartsWith("失败:升级失败", dialogs.Messages[0]);
                 }
             });
         }
