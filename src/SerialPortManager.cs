@@ -133,8 +133,8 @@ public class SerialPortManager
         //如果为1200或2400波特率，则写入过程可能较长，设置为400ms
         if (baudRate == 1200 || baudRate == 2400 )
         {
-            // The property is set too, so that Readline and Readlines keep 400 ms on this port.
-            serialPort.ReadTimeout = ReadTimeout = 400;
+            // Each line read sets the port's timeout from this property.
+            ReadTimeout = 400;
         }
         try
         {

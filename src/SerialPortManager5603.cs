@@ -107,7 +107,7 @@ public class SerialPortManager5603
         //如果为1200或2400波特率，则写入过程可能较长，设置为400ms
         if (baudRate == 1200 || baudRate == 2400)
         {
-            serialPort.ReadTimeout = ReadTimeout = 400;
+            ReadTimeout = 400;
         }
         try
         {
