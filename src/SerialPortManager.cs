@@ -536,9 +536,9 @@ public class SerialPortManager
     /// <summary>
     /// 开启串口监控
     /// </summary>
-    public void Monitorstar()
+    public void MonitorStart()
     {
-        // Calling this twice attaches the handler twice, and each Monitorstop removes only one
+        // Calling this twice attaches the handler twice, and each MonitorStop removes only one
         // copy.
         serialPort.DataReceived += DataReceivedHandler;
     }
@@ -546,7 +546,7 @@ public class SerialPortManager
     /// <summary>
     /// 结束串口监控
     /// </summary>
-    public void Monitorstop()
+    public void MonitorStop()
     {
         serialPort.DataReceived -= DataReceivedHandler;
     }

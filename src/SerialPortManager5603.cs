@@ -423,7 +423,7 @@ public class SerialPortManager5603
         }
     }
 
-    public delegate void AddrNoiseTranslate(string addr, string nosie, string data);
+    public delegate void AddrNoiseTranslate(string addr, string noise, string data);
 
     public event DataReceivedDelegate DataReceivedEvent;
 

@@ -12,7 +12,7 @@ public class Updata
 
     protected FileStream m_fsFile = null;
     protected bool m_bFileExist = false;
-    string __strFileFullName = "";
+    string m_strFileFullName = "";
     public string m_strExcptMsg = "";
 
     public int m_nCurIndex = 0;
@@ -28,7 +28,7 @@ public class Updata
         else
         {
             m_bFileExist = true;
-            __strFileFullName = strFileFullName;
+            m_strFileFullName = strFileFullName;
         }
     }
 
@@ -39,7 +39,7 @@ public class Updata
     {
         try
         {
-            m_fsFile = new FileStream(__strFileFullName, FileMode.Open, FileAccess.Read);
+            m_fsFile = new FileStream(m_strFileFullName, FileMode.Open, FileAccess.Read);
             byte[] arrTmpBytes = new byte[m_fsFile.Length];
             m_lsFileContent.Clear();
             BinaryReader br = new BinaryReader(m_fsFile);

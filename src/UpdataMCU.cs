@@ -157,7 +157,7 @@ public class UpdataMCU
     /// <summary>
     /// The status code is the second byte of the reply; replies shorter than 2 bytes are ignored.
     /// </summary>
-    public void ACKStaute(List<byte> bytes)
+    public void ACKStatus(List<byte> bytes)
     {
         if (bytes.Count > 1)
         {

@@ -141,7 +141,7 @@ namespace Setting_Management
         private int updateMode = 0;
         private bool stopUpdate = false;
 
-        private bool updataStaute = false;
+        private bool upgradeSucceeded = false;
 
         private System.ComponentModel.IContainer components = null;
 
@@ -438,7 +438,7 @@ namespace Setting_Management
                         uiLabel4.Text = str1;
                         //拉取终端列表
                         uiButton5_Click(sender, EventArgs.Empty);
-                        spManager.Monitorstar();
+                        spManager.MonitorStart();
                     }
                     else
                     {
@@ -698,7 +698,7 @@ namespace Setting_Management
             }
 
             uiButton5.Enabled = true;
-            spManager.Monitorstar();
+            spManager.MonitorStart();
 
             // 设置延时，防止连续点击
             Task.Delay(stopTime + 100).GetAwaiter().OnCompleted(() =>
@@ -739,7 +739,7 @@ namespace Setting_Management
                 }
             }
 
-            spManager.Monitorstar();
+            spManager.MonitorStart();
 
             uiButton6.Enabled = true;
 
@@ -795,12 +795,12 @@ namespace Setting_Management
                 uiLabel1.Text = "请选择要删除的终端设备";
 
             }
-            spManager.Monitorstar();
+            spManager.MonitorStart();
 
         }
 
         //圆形进度条
-        private void timer(object sender, EventArgs e)
+        private void timer1_Tick(object sender, EventArgs e)
         {
             // The value is clamped at 100 and the timer stops, so the last step never overshoots.
             if (this.uiRoundProcess1.Value + stepValueForRoundProcess >= 100)

@@ -97,8 +97,8 @@ namespace Setting_Management
                     uiButton17.Text = "配置";
                 });
             }
-            // Monitorstar runs after the commands whether or not they succeeded.
-            spManager2.Monitorstar();
+            // MonitorStart runs after the commands whether or not they succeeded.
+            spManager2.MonitorStart();
             uiButton4.Enabled = true;
             // TaskAwaiter.OnCompleted resumes on the captured UI context, so the flag is reset on
             // the UI thread.
@@ -253,7 +253,7 @@ namespace Setting_Management
             {
                 isOperationInProgress = false;  // 恢复标志位为 false
             });
-            spManager2.Monitorstar();
+            spManager2.MonitorStart();
             uiButton3.Enabled = true;
         }
 
@@ -359,10 +359,10 @@ namespace Setting_Management
                 // A Progress<int> created on the UI thread posts its reports back to it, so the
                 // background task can move the bar.
                 await Task.Run(() => SendImageMCU(ImagePackageHeader, ImagePackage, progressIndicator));
-                if (updataStaute)
+                if (upgradeSucceeded)
                 {
                     uiProcessBar2.Value = 100;
-                    updataStaute = false;
+                    upgradeSucceeded = false;
                     MessageBox.Show("发送升级包使用时长" + (DateTime.Now - dtStart), "升级包发送成功", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     uiButton23.Text = "升级";
                     uiButton22.Enabled = true;
@@ -372,7 +372,7 @@ namespace Setting_Management
                 else
                 {
                     uiProcessBar2.Value = 0;
-                    updataStaute = false;
+                    upgradeSucceeded = false;
                     otaOut("正在回退版本");
                     MessageBox.Show("升级失败", "失败", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     uiButton23.Text = "升级";
@@ -443,10 +443,10 @@ namespace Setting_Management
             spManager.Sendcommand("AT+OTA=1");//置mcu发送vdm透传升级包
             spManager.ReadLines();
             spManager.SendcommandUPMCU("E01B" + ImagePackageHeader);//发送更新包头
-            List<byte> anser = spManager.ReadBinaryDataMCU();//应答
-            updataMCU.ACKStaute(anser);
+            List<byte> answer = spManager.ReadBinaryDataMCU();//应答
+            updataMCU.ACKStatus(answer);
             // The transfer continues only if the header reply status is 0x00 or 0x11.
-            if (anser.Count > 1 && anser[1] != 0x00 && anser[1] != 0x11)
+            if (answer.Count > 1 && answer[1] != 0x00 && answer[1] != 0x11)
             {
                 return;
             }
@@ -487,25 +487,25 @@ namespace Setting_Management
                 // arrived and ends the rounds. A byte 1 of 0x11 means byte 2 holds a count and
                 // packet indices follow. Any other reply just uses up one round.
                 spManager.SendcommandUPMCU("E2");
-                List<byte> anser2 = spManager.ReadBinaryDataMCU();//应答
-                if (anser2.Count > 1 && anser2[1] == 0x10)
+                List<byte> answer2 = spManager.ReadBinaryDataMCU();//应答
+                if (answer2.Count > 1 && answer2[1] == 0x10)
                 {
                     Console.WriteLine("更新包上传完成");
                     break;//全部上传完成，跳过重发
                 }
-                updataMCU.ACKStaute(anser2);
-                if (anser2.Count > 1 && anser2[1] == 0x11)
+                updataMCU.ACKStatus(answer2);
+                if (answer2.Count > 1 && answer2[1] == 0x11)
                 {
-                    int resendNum = anser2[2];
-                    if (anser2.Count >= 3 + resendNum)
+                    int resendNum = answer2[2];
+                    if (answer2.Count >= 3 + resendNum)
                     {
                         // Every second byte from index 4 up to, but not including, 3 + resendNum
                         // is read as a packet index. For example, resendNum 6 gives j = 4, 6, 8,
-                        // and the Count check (at least 9) keeps anser2[8] in range. Each index
+                        // and the Count check (at least 9) keeps answer2[8] in range. Each index
                         // read must be a valid position in ImagePackage.
                         for (int j = 4; j < 3 + resendNum; j += 2)
                         {
-                            int resend = anser2[j];
+                            int resend = answer2[j];
                             Console.WriteLine("重发第" + resend + "包");
                             spManager.SendcommandUPMCU("E1" + ((ImagePackage[resend].Length / 2)).ToString("X4") + ImagePackage[resend]);
                             spManager.WaitUP();
@@ -523,13 +523,13 @@ namespace Setting_Management
             //执行更新
             spManager.SendcommandUPMCU("E3");
             Console.WriteLine("执行更新");
-            List<byte> anser3 = spManager.ReadBinaryDataMCU();//应答
-            updataMCU.ACKStaute(anser3);
-            // Only a 0x00 status in the E3 reply sets updataStaute. The UI thread reads it after
+            List<byte> answer3 = spManager.ReadBinaryDataMCU();//应答
+            updataMCU.ACKStatus(answer3);
+            // Only a 0x00 status in the E3 reply sets upgradeSucceeded. The UI thread reads it after
             // the await and clears it, so each run starts with it false.
-            if (anser3.Count > 1 && anser3[1] == 0x00)
+            if (answer3.Count > 1 && answer3[1] == 0x00)
             {
-                updataStaute = true;
+                upgradeSucceeded = true;
             }
         }
 
@@ -590,7 +590,7 @@ namespace Setting_Management
             Console.WriteLine("正在发送第" + nSeq + "包升级数据");
             int nWaitAckCount = 0;
             Protocol protocol = new Protocol();
-            bool bParseSueecssful = false;
+            bool bParseSuccessful = false;
             // The same frame is sent at most three times. The packet counts as acknowledged only
             // when the reply parses and its state code is 0x00. A null read, a parse failure or
             // any other code uses up one attempt.
@@ -606,8 +606,8 @@ namespace Setting_Management
                 List<byte> SerialPortRecv = spManager.ReadBinaryData();
                 if (SerialPortRecv != null)
                 {
-                    bParseSueecssful = protocol.Parse_RetData(SerialPortRecv);
-                    if (bParseSueecssful && protocol.m_ucRet_StateCode == 0x00)
+                    bParseSuccessful = protocol.Parse_RetData(SerialPortRecv);
+                    if (bParseSuccessful && protocol.m_ucRet_StateCode == 0x00)
                     {
                         Console.WriteLine("当前帧信息" + protocol.FrameInfo());
                         bIsSuccessful = true;
@@ -707,13 +707,13 @@ namespace Setting_Management
             {
                 uiProcessBar1.Value = value;
             });
-            // This runs on a background thread over spManager2. updataStaute is read after the
+            // This runs on a background thread over spManager2. upgradeSucceeded is read after the
             // await.
             await Task.Run(() => SendImageMCU2(ImagePackageHeader, ImagePackage, progressIndicator));
-            if (updataStaute)
+            if (upgradeSucceeded)
             {
                 uiProcessBar1.Value = 100;
-                updataStaute = false;
+                upgradeSucceeded = false;
                 MessageBox.Show("升级包发送时长" + (DateTime.Now - dtStart), "升级包发送成功", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 uiButton20.Text = "升级";
                 uiButton19.Enabled = true;
@@ -723,7 +723,7 @@ namespace Setting_Management
                 return;
             }
             uiProcessBar1.Value = 0;
-            updataStaute = false;
+            upgradeSucceeded = false;
             otaOut1("正在恢复版本");
             MessageBox.Show("升级失败", "失败", MessageBoxButtons.OK, MessageBoxIcon.Error);
             uiButton20.Text = "升级";
@@ -736,9 +736,9 @@ namespace Setting_Management
             spManager2.Sendcommand("AT+OTA=1");//置mcu发送vdm透传升级包
             spManager2.ReadLines();
             spManager2.SendcommandUPMCU("E01B" + ImagePackageHeader);//发送更新包头
-            List<byte> anser = spManager2.ReadBinaryDataMCU();//应答
-            updataMCU.ACKStaute(anser);
-            if (anser.Count > 1 && anser[1] != 0x00 && anser[1] != 0x11)
+            List<byte> answer = spManager2.ReadBinaryDataMCU();//应答
+            updataMCU.ACKStatus(answer);
+            if (answer.Count > 1 && answer[1] != 0x00 && answer[1] != 0x11)
             {
                 Console.WriteLine("更新包错误");
                 return;
@@ -770,21 +770,21 @@ namespace Setting_Management
                 }
 
                 spManager2.SendcommandUPMCU("E2");
-                List<byte> anser2 = spManager2.ReadBinaryDataMCU();//应答
-                if (anser2.Count > 1 && anser2[1] == 0x10)
+                List<byte> answer2 = spManager2.ReadBinaryDataMCU();//应答
+                if (answer2.Count > 1 && answer2[1] == 0x10)
                 {
                     Console.WriteLine("更新包上传完成");
                     break;//全部上传完成，跳过重发
                 }
-                updataMCU.ACKStaute(anser2);
-                if (anser2.Count > 1 && anser2[1] == 0x11)
+                updataMCU.ACKStatus(answer2);
+                if (answer2.Count > 1 && answer2[1] == 0x11)
                 {
-                    int resendNum = anser2[2];
-                    if (anser2.Count >= 3 + resendNum)
+                    int resendNum = answer2[2];
+                    if (answer2.Count >= 3 + resendNum)
                     {
                         for (int j = 4; j < 3 + resendNum; j += 2)
                         {
-                            int resend = anser2[j];
+                            int resend = answer2[j];
                             Console.WriteLine("重发第" + resend + "包");
                             spManager2.SendcommandUPMCU("E1" + ((ImagePackage[resend].Length / 2)).ToString("X4") + ImagePackage[resend]);
                             spManager2.WaitUP();
@@ -802,11 +802,11 @@ namespace Setting_Management
             //执行更新
             spManager2.SendcommandUPMCU("E3");
             Console.WriteLine("执行更新");
-            List<byte> anser3 = spManager2.ReadBinaryDataMCU();//应答
-            updataMCU.ACKStaute(anser3);
-            if (anser3.Count > 1 && anser3[1] == 0x00)
+            List<byte> answer3 = spManager2.ReadBinaryDataMCU();//应答
+            updataMCU.ACKStatus(answer3);
+            if (answer3.Count > 1 && answer3[1] == 0x00)
             {
-                updataStaute = true;
+                upgradeSucceeded = true;
             }
         }
         //升级过程终止 OTA编辑面板
@@ -863,7 +863,7 @@ namespace Setting_Management
                     uiLabel13.Text = "当前通信版本:" + SerialPortRecv2[0];
                 }
             }
-            spManager.Monitorstar();
+            spManager.MonitorStart();
             Task.Delay(stopTime).GetAwaiter().OnCompleted(() =>
             {
                 isOperationInProgress = false;  // 恢复标志位为 false

@@ -148,7 +148,7 @@ namespace Setting_Management
             }
 
             uiButton10.Enabled = true;
-            spManager.Monitorstar();
+            spManager.MonitorStart();
             // isOperationInProgress stays set for stopTime milliseconds after the handler returns,
             // so any guarded button pressed in that window is ignored. TaskAwaiter.OnCompleted
             // resumes on the captured synchronization context, so the flag is cleared on the UI
@@ -200,8 +200,8 @@ namespace Setting_Management
                                 : uiComboBox7.SelectedItem.ToString(),
                     uiComboBox6.SelectedItem.ToString()
                 };
-                var uart211Command = "AT+UART=" + string.Join(",", uartvalues1);
-                spManager.Sendcommand(uart211Command);
+                var rs232Command = "AT+UART=" + string.Join(",", uartvalues1);
+                spManager.Sendcommand(rs232Command);
 
                 // A reply is read only while the port is open. Otherwise the response stays null
                 // and counts as no OK.
@@ -228,8 +228,8 @@ namespace Setting_Management
                                 : uiComboBox10.SelectedItem.ToString(),
                     uiComboBox9.SelectedItem.ToString()
                 };
-                var uart212Command = "AT+UART=" + string.Join(",", uartvalues2);
-                spManager.Sendcommand(uart212Command);
+                var rs485Command = "AT+UART=" + string.Join(",", uartvalues2);
+                spManager.Sendcommand(rs485Command);
 
                 if (spManager.SeriesPortsIsOpen())
                 {
@@ -250,7 +250,7 @@ namespace Setting_Management
             }
 
             uiButton11.Enabled = true;
-            spManager.Monitorstar();
+            spManager.MonitorStart();
             Task.Delay(stopTime).GetAwaiter().OnCompleted(() =>
             {
                 isOperationInProgress = false; // 重置标志位
@@ -274,7 +274,7 @@ namespace Setting_Management
             uiButton11_Click(sender, e);
             // This text is set whatever the two handlers reported.
             uiLabel1.Text = "同步配置成功";
-            spManager.Monitorstar();
+            spManager.MonitorStart();
             uiButton12.Enabled = true;
         }
 
@@ -347,7 +347,7 @@ namespace Setting_Management
             }
 
             uiButton8.Enabled = true;
-            spManager.Monitorstar();
+            spManager.MonitorStart();
             Task.Delay(stopTime).GetAwaiter().OnCompleted(() =>
             {
                 isOperationInProgress = false;
@@ -401,7 +401,7 @@ namespace Setting_Management
             }
 
             uiButton9.Enabled = true;
-            spManager.Monitorstar();
+            spManager.MonitorStart();
             Task.Delay(stopTime).GetAwaiter().OnCompleted(() =>
             {
                 isOperationInProgress = false;
@@ -426,12 +426,12 @@ namespace Setting_Management
                 form3Instance.Show();
                 if (spManager != null)
                 {
-                    spManager.Monitorstar();
+                    spManager.MonitorStart();
                 }
 
                 if (spManager2 != null)
                 {
-                    spManager2.Monitorstar();
+                    spManager2.MonitorStart();
                 }
             }
             else // 如果子窗口可见，则隐藏它
@@ -439,12 +439,12 @@ namespace Setting_Management
                 form3Instance.Hide();
                 if (spManager != null)
                 {
-                    spManager.Monitorstop();
+                    spManager.MonitorStop();
                 }
 
                 if (spManager2 != null)
                 {
-                    spManager2.Monitorstop();
+                    spManager2.MonitorStop();
                 }
             }
         }
@@ -482,7 +482,7 @@ namespace Setting_Management
             {
                 if (spManager != null)
                 {
-                    spManager.Monitorstar();
+                    spManager.MonitorStart();
                 }
             }
 
@@ -546,7 +546,7 @@ namespace Setting_Management
 
                             uiLabel7.Text = "串口已打开";
                             uiLabel8.Text = response01;
-                            spManager2.Monitorstar();
+                            spManager2.MonitorStart();
                         }
                         else
                         {
@@ -729,7 +729,7 @@ namespace Setting_Management
                 }
             }
 
-            spManager2.Monitorstar();
+            spManager2.MonitorStart();
             uiButton14.Enabled = true;
             Task.Delay(stopTime).GetAwaiter().OnCompleted(() =>
             {
@@ -779,7 +779,7 @@ namespace Setting_Management
                 }
             }
 
-            spManager2.Monitorstar();
+            spManager2.MonitorStart();
             uiButton15.Enabled = true;
             Task.Delay(stopTime).GetAwaiter().OnCompleted(() =>
             {
@@ -910,7 +910,7 @@ namespace Setting_Management
                 });
             }
 
-            spManager2.Monitorstar();
+            spManager2.MonitorStart();
             uiButton16.Enabled = true;
             Task.Delay(stopTime).GetAwaiter().OnCompleted(() =>
             {
@@ -958,8 +958,8 @@ namespace Setting_Management
                                 : uiComboBox17.SelectedItem.ToString(),
                     uiComboBox16.SelectedItem.ToString()
                 };
-                var uart211Command = "AT+UART=" + string.Join(",", uartvalues1);
-                spManager2.Sendcommand(uart211Command);
+                var rs232Command = "AT+UART=" + string.Join(",", uartvalues1);
+                spManager2.Sendcommand(rs232Command);
 
                 if (spManager2.SeriesPortsIsOpen())
                 {
@@ -984,8 +984,8 @@ namespace Setting_Management
                                 : uiComboBox20.SelectedItem.ToString(),
                     uiComboBox19.SelectedItem.ToString()
                 };
-                var uart212Command = "AT+UART=" + string.Join(",", uartvalues2);
-                spManager2.Sendcommand(uart212Command);
+                var rs485Command = "AT+UART=" + string.Join(",", uartvalues2);
+                spManager2.Sendcommand(rs485Command);
 
                 if (spManager2.SeriesPortsIsOpen())
                 {
@@ -1008,7 +1008,7 @@ namespace Setting_Management
             {
                 isOperationInProgress = false;
             });
-            spManager2.Monitorstar();
+            spManager2.MonitorStart();
             uiButton17.Enabled = true;
         }
     }
