@@ -19,11 +19,6 @@ public class SerialPortManager
     public SerialPort serialPort;
 
     /// <summary>
-    /// 读写器通信的波特率
-    /// </summary>
-    public int baudrate;
-
-    /// <summary>
     /// 波特率
     /// </summary>
     public int baudRate;
@@ -77,7 +72,7 @@ public class SerialPortManager
         // 获取参数
         string  portName    = serialSettings[0];
         int     baudRate    = Convert.ToInt32(serialSettings[1]);
-        baudrate            = baudRate;       // 波特率
+        this.baudRate       = baudRate;       // 波特率
         int     dataBits    = Convert.ToInt32(serialSettings[2]);
         // Enum.Parse takes the stop-bit name or its numeric text, so "One" and "1" both work here.
         // Unlike the 5603 manager, "1.5" is not mapped, so it throws.
@@ -120,8 +115,6 @@ public class SerialPortManager
     {
         // 获取参数
         string    portName = serialSettings[0];
-        // This writes the baudRate field, not baudrate, which OpenPort sets. The two fields can
-        // hold different values.
         baudRate           = Convert.ToInt32(serialSettings[1]);
         int       dataBits = Convert.ToInt32(serialSettings[2]);
         StopBits  stopBits = (StopBits) Enum.Parse(typeof(StopBits), serialSettings[3]);
