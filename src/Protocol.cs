@@ -145,11 +145,11 @@ public class Protocol
         }
 
         //解析命令码
-        m_usCmdCode = (UInt16)((UInt16)(lsRetFrame[0]) + (UInt16)(lsRetFrame[1] << 8));
+        m_usCmdCode = (UInt16)(lsRetFrame[0] + (lsRetFrame[1] << 8));
         //解析数据长度
-        m_usDataLen = (UInt16)((UInt16)(lsRetFrame[2]) + (UInt16)(lsRetFrame[3] << 8));
+        m_usDataLen = (UInt16)(lsRetFrame[2] + (lsRetFrame[3] << 8));
         //解析状态码
-        m_ucRet_StateCode = (Byte)(lsRetFrame[4]);
+        m_ucRet_StateCode = lsRetFrame[4];
         // This requires Count to be at least 7 plus the data length, so the declared data fits
         // within the frame.
         if (lsRetFrame.Count - m_nBootFrameMinLen < m_usDataLen)
@@ -201,7 +201,7 @@ public class Protocol
         //长度校验通过，重新计算CRC16值
         List<byte> lstCRC16Val = CalFrame_CRC16_ListByte(lsRetFrame, nFrameDataLen - 2);
 
-        m_usCRC16Val = (UInt16)((UInt16)(lstCRC16Val[0]) + (UInt16)(lstCRC16Val[1] << 8));
+        m_usCRC16Val = (UInt16)(lstCRC16Val[0] + (lstCRC16Val[1] << 8));
 
         //CRC16一致性检测
         if (lstCRC16Val[0] != lsRetFrame[nFrameDataLen - 4] || lstCRC16Val[1] != lsRetFrame[nFrameDataLen - 3])
@@ -313,7 +313,7 @@ public class Protocol
         else
         {
             // The length is truncated to 16 bits, so a payload over 65535 bytes wraps around.
-            UInt16 usLen = (UInt16)(lsData.Count);
+            UInt16 usLen = (UInt16)lsData.Count;
             lsOut.Add((Byte)(usLen & 0xFF));
             lsOut.Add((Byte)((usLen >> 8) & 0xFF));
             foreach (var item in lsData)

@@ -558,7 +558,7 @@ public class SerialPortManager
     {
         
             // 获取串口对象
-            if (Form3.IsForm3Open == true)
+            if (Form3.IsForm3Open)
             {
                 // 读取数据
                 string receivedText = null;

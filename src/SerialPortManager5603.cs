@@ -141,7 +141,7 @@ public class SerialPortManager5603
     public void Sendcommand(string command)
     {
         responseReceivedEvent.Reset();
-        if ((serialPort != null) && serialPort.IsOpen)
+        if (serialPort != null && serialPort.IsOpen)
         {
             serialPort.Write(command + "\r\n");
             Console.WriteLine("Command Sent:" + command);
@@ -156,7 +156,7 @@ public class SerialPortManager5603
     public void SendcommandDL(string command)
     {
         responseReceivedEvent.Reset();
-        if ((serialPort != null) && serialPort.IsOpen)
+        if (serialPort != null && serialPort.IsOpen)
         {
             byte[] data = Enumerable.Range(0, command.Length / 2).Select(x => Convert.ToByte(command.Substring(x * 2, 2), 16)).ToArray();
             serialPort.Write(data, 0, data.Length);
@@ -193,7 +193,7 @@ public class SerialPortManager5603
         int length = command.Length / 2;
 
         responseReceivedEvent.Reset();
-        if ((serialPort != null) && serialPort.IsOpen)
+        if (serialPort != null && serialPort.IsOpen)
         {
             // The line already ends with "\r\n", so Write is used and no NewLine is added.
             serialPort.Write("AT+SEND="+ add +","+ length.ToString() + "," + command + "\r\n");
@@ -237,7 +237,7 @@ public class SerialPortManager5603
     {
         // Only null is checked here. A closed port reaches ReadLine and throws
         // InvalidOperationException, which becomes the "ERROR: " string.
-        if ((serialPort != null))
+        if (serialPort != null)
         {
             string receivedText = null;
             try
@@ -434,10 +434,8 @@ public class SerialPortManager5603
         List<byte> bytes = new List<byte>();
 
         // The 50 ms idle window starts here and again at each Restart, so the loop also ends when
-        // no data arrives. stopwatchTimeout is started but never read.
+        // no data arrives.
         Stopwatch stopwatch = Stopwatch.StartNew();
-        Stopwatch stopwatchTimeout = new Stopwatch();
-        stopwatchTimeout.Start();
         while (stopwatch.ElapsedMilliseconds < 50 || serialPort.BytesToRead > 0)
         {
             if (serialPort.BytesToRead > 0)
@@ -492,17 +490,16 @@ public class SerialPortManager5603
         {
             string receivedText = BitConverter.ToString(bytes.ToArray()).Replace("-", " ");
             DataReceivedEvent?.Invoke(receivedText);
-            receivedText = BitConverter.ToString(bytes.ToArray(), 0, 3).Replace("-", " ");
             byte[] receivedBytes = bytes.ToArray();
             // The address is big-endian. For example, bytes 01 2C give 300.
-            int firstPart = (receivedBytes[0] << 8) + receivedBytes[1]; // 无符号短整数
+            int address = (receivedBytes[0] << 8) + receivedBytes[1]; // 无符号短整数
             // The noise byte is signed, so 0xA6 reads as -90.
-            sbyte secondPart = (sbyte)receivedBytes[2]; // 有符号字节
-            Console.WriteLine("源地址: " + firstPart.ToString());
-            Console.WriteLine("底噪: " + secondPart.ToString());
-            string thirdPart = Encoding.Default.GetString(bytes.ToArray(), 3, bytes.Count - 3);
-            Console.WriteLine("数据: " + thirdPart);
-            AddrNoiseTranslateEvent?.Invoke(firstPart.ToString(), secondPart.ToString(), thirdPart);
+            sbyte noise = (sbyte)receivedBytes[2]; // 有符号字节
+            Console.WriteLine("源地址: " + address.ToString());
+            Console.WriteLine("底噪: " + noise.ToString());
+            string data = Encoding.Default.GetString(bytes.ToArray(), 3, bytes.Count - 3);
+            Console.WriteLine("数据: " + data);
+            AddrNoiseTranslateEvent?.Invoke(address.ToString(), noise.ToString(), data);
         }
         else
         {

@@ -40,12 +40,11 @@ public class Updata
         try
         {
             m_fsFile = new FileStream(m_strFileFullName, FileMode.Open, FileAccess.Read);
-            byte[] arrTmpBytes = new byte[m_fsFile.Length];
             m_lsFileContent.Clear();
             BinaryReader br = new BinaryReader(m_fsFile);
             // The length is cast to int, so the whole file is read in one call and must fit in a
             // single array.
-            arrTmpBytes = br.ReadBytes((int)m_fsFile.Length);
+            byte[] arrTmpBytes = br.ReadBytes((int)m_fsFile.Length);
             for (int i = 0; i < arrTmpBytes.Length; i++)
             {
                 m_lsFileContent.Add(arrTmpBytes[i]);
@@ -93,14 +92,14 @@ public class DataPackt
     /// <param name="lsImageData">升级文件的数据</param>
     /// <param name="nIndex">引用传参</param>
     /// <returns>是否已解析到最后一包；这一包数据放到 m_lsTotalPktData 中</returns>
-    public bool ParseImageData(System.Collections.Generic.List<byte> lsImageData, ref int nIndex)
+    public bool ParseImageData(List<byte> lsImageData, ref int nIndex)
     {
         m_lsTotalPktData.Clear();
         // Bytes are combined little-endian, e.g. 00 10 00 08 gives address 0x08001000.
         m_dwAddr = (UInt32)(lsImageData[0 + nIndex] | lsImageData[1 + nIndex] << 8 |
                             lsImageData[2 + nIndex] << 16 | lsImageData[3 + nIndex] << 24);
         m_usLen = (UInt16)(lsImageData[4 + nIndex] | lsImageData[5 + nIndex] << 8);
-        m_ucType = (byte)(lsImageData[6 + nIndex]);
+        m_ucType = lsImageData[6 + nIndex];
         // The 7 prefix bytes are copied too, so m_lsTotalPktData holds the record exactly as
         // stored in the file.
         for (int nPktIndex = 0; nPktIndex < 7; nPktIndex++)
@@ -138,8 +137,7 @@ public class DataPackt
     /// <returns>每包Image信息的string</returns>
     public string ImageDataPktInfo(int nSeq)
     {
-        String strTmp;
-        strTmp = "[第" + nSeq.ToString() + "包ImageData Packge信息] ";
+        String strTmp = "[第" + nSeq.ToString() + "包ImageData Packge信息] ";
         strTmp += "Addr=0x" + m_dwAddr.ToString("X8") + " ";
         strTmp += "Len=0x" + m_usLen.ToString("X4") + "(" + m_usLen.ToString() + ") ";
         strTmp += "Type=0x" + m_ucType.ToString("X2");

@@ -18,7 +18,7 @@ public class UpdataMCU
         MD5 md5 = new MD5CryptoServiceProvider();
         byte[] fromData = Encoding.Default.GetBytes(str_md5_in);
         byte[] targetData = md5.ComputeHash(fromData);
-        string byte2String = System.BitConverter.ToString(targetData);
+        string byte2String = BitConverter.ToString(targetData);
         byte2String = byte2String.Replace("-", "");
         return byte2String;
     }
@@ -28,7 +28,7 @@ public class UpdataMCU
 
         if (!File.Exists(filePath))
         {
-            System.Console.WriteLine("nofile");
+            Console.WriteLine("nofile");
             return null;
         }
 
@@ -80,14 +80,14 @@ public class UpdataMCU
             // to at least 4 hex digits), MD5, then the 4 version/hardware bytes.
             string hex =
                 Convert.ToInt32(PackageFlag, 2).ToString("X") +
-                length_int.ToString("X4").PadLeft(4, '0') +
-                ImageDataLen.ToString("X4").PadLeft(4, '0') +
-                PackageOrder.ToString("X4").PadLeft(4, '0') +
+                length_int.ToString("X4") +
+                ImageDataLen.ToString("X4") +
+                PackageOrder.ToString("X4") +
                 md5 +
                 string.Join("", Enumerable.Range(0, BinText.Length / 8)
-                    .Select(i => Convert.ToByte(BinText.Substring(i * 8, 8), 2).ToString("X2"))); ;
+                    .Select(i => Convert.ToByte(BinText.Substring(i * 8, 8), 2).ToString("X2")));
 
-            System.Console.WriteLine(hex);
+            Console.WriteLine(hex);
             return hex;
         }
         else
@@ -128,7 +128,6 @@ public class UpdataMCU
         {
             byte[] buffer = new byte[chunkSize];
             int bytesRead;
-            int totalBytesRead = 0;
             int CNT = 0;
             // 按块循环读取数据，直到文件读完
             while ((bytesRead = fileStream.Read(buffer, 0, buffer.Length)) > 0)
@@ -144,10 +143,9 @@ public class UpdataMCU
                 string formattedBytesLength = (hexString.Length / 2).ToString("X4");//计算每个包的长度并转16进制
                 // Each entry is the 4-hex-digit sequence, the chunk's length (0200 for a full 512
                 // bytes, less for a short final chunk), then the chunk in hex.
-                string itemarry = formattedCnt + formattedBytesLength + hexString.ToString();//构造包的字段  1packet=516Byte
-                ImageInfo.Add(itemarry);
-                System.Console.WriteLine(formattedCnt + formattedBytesLength + hexString.ToString());
-                totalBytesRead += bytesRead;
+                string packet = formattedCnt + formattedBytesLength + hexString.ToString();//构造包的字段  1packet=516Byte
+                ImageInfo.Add(packet);
+                Console.WriteLine(packet);
                 CNT++;
             }
         }
@@ -161,7 +159,7 @@ public class UpdataMCU
     {
         if (bytes.Count > 1)
         {
-            String result = (bytes[1]).ToString("X2");
+            String result = bytes[1].ToString("X2");
             Console.WriteLine(GetStatusMessage(result));
         }
     }
