@@ -163,7 +163,7 @@ namespace Setting_Management
         private void Form_Closed(object sender, FormClosedEventArgs e)
         {
             // Closing this window ends the whole application, including any open Form2 or Form3.
-            System.Windows.Forms.Application.Exit();
+            Application.Exit();
         }
 
         //启动加载函数
@@ -236,8 +236,7 @@ namespace Setting_Management
             this.uiComboBox24.SelectedIndex = 0;
 
             //加载端口
-            string[] PortsName;
-            PortsName = System.IO.Ports.SerialPort.GetPortNames();
+            string[] PortsName = SerialPort.GetPortNames();
             if (PortsName.Length != 0)
             {
                 //清空无效数据
@@ -377,15 +376,14 @@ namespace Setting_Management
             // The switch is locked while this handler runs, so a second toggle cannot start
             // another open or close. It is unlocked on both exit paths.
             uiSwitch1.Enabled = false;
-            if (value == true)
+            if (value)
             {
 
                 uiLabel1.Text = "串口初始化中";
 
                 spManager = new SerialPortManager();
 
-                string[] PortsName;
-                PortsName = System.IO.Ports.SerialPort.GetPortNames();
+                string[] PortsName = SerialPort.GetPortNames();
                 List<string> portOpts = new List<string>();
 
                 // Form1_Load sets SelectedIndex to 0 on every combo box, but the port list may
@@ -432,10 +430,10 @@ namespace Setting_Management
                         spManager.Sendcommand("AT+EUI?");
                         // The first line is shown as the device ID. The second line is read only
                         // so that it is not left for the next read.
-                        string str1 = spManager.Readline();
-                        string str2 = spManager.Readline();
+                        string deviceId = spManager.Readline();
+                        spManager.Readline();
 
-                        uiLabel4.Text = str1;
+                        uiLabel4.Text = deviceId;
                         //拉取终端列表
                         uiButton5_Click(sender, EventArgs.Empty);
                         spManager.MonitorStart();
@@ -515,8 +513,7 @@ namespace Setting_Management
             }
 
             // 检查选择的串口是否有效
-            string[] PortsName;
-            PortsName = System.IO.Ports.SerialPort.GetPortNames();
+            string[] PortsName = SerialPort.GetPortNames();
 
             // This rejects both no selection and the "串口未连接" placeholder or a port that has since
             // been removed.
@@ -767,10 +764,9 @@ namespace Setting_Management
 
         private void uiButton7_Click(object sender, EventArgs e)
         {
-            Console.WriteLine("");
             // Placeholder entries contain "当前" and are excluded here, so "当前无设备" is never sent as
             // a device ID to delete.
-            if (uiListBox2 != null && uiListBox2.SelectedIndex != -1 && !(uiListBox2.SelectedItem.ToString()).Contains("当前"))
+            if (uiListBox2 != null && uiListBox2.SelectedIndex != -1 && !uiListBox2.SelectedItem.ToString().Contains("当前"))
             {
                 string selectedText = uiListBox2.SelectedItem.ToString();
 
@@ -782,7 +778,7 @@ namespace Setting_Management
                 spManager.Sendcommand(command);
 
                 // 等待命令执行完成并获取响应（如果需要）
-                List<string> temp_buffer = spManager.Readlines();
+                spManager.Readlines();
                 // 重新加载终端列表
                 uiButton5_Click(sender, e);
 

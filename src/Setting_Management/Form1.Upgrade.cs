@@ -14,7 +14,7 @@ namespace Setting_Management
 {
     public partial class Form1 : UIForm
     {
-        // 功能12 MCU和通信模组的波特率配置
+        // MCU和通信模组的波特率配置
         private void uiButton4_Click(object sender, EventArgs e)
         {
             // isOperationInProgress is shared by the serial command handlers. It is released only
@@ -106,7 +106,6 @@ namespace Setting_Management
             {
                 isOperationInProgress = false;  // 恢复标志位为 false
             });
-            return;
         }
 
 
@@ -116,7 +115,7 @@ namespace Setting_Management
         {
         }
 
-        // 功能11 恢复出厂设置
+        // 恢复出厂设置
         private void uiButton21_Click(object sender, EventArgs e)
         {
             uiButton21.Enabled = false;
@@ -130,9 +129,9 @@ namespace Setting_Management
             //设置comBox框选中索引为0
             for (int i = 12; i < 24; i++)
             {
-                // i from 12 to 23 gives the names uicomboBox13 to uicomboBox24. Controls.Find also
+                // i from 12 to 23 gives the names uiComboBox13 to uiComboBox24. Controls.Find also
                 // searches nested containers, and names that are not found are skipped.
-                string comboBoxName = "uicomboBox" + (i + 1);
+                string comboBoxName = "uiComboBox" + (i + 1);
                 UIComboBox comboBoxControl = Controls.Find(comboBoxName, true).FirstOrDefault() as UIComboBox;
                 if (comboBoxControl != null)
                 {
@@ -223,7 +222,6 @@ namespace Setting_Management
             isOperationInProgress = true;
             uiButton3.Enabled = false;
             string recvStr_data1 = string.Empty;
-            string recvStr_data2 = null;
             if (spManager2.SeriesPortsIsOpen())
             {
                 spManager2.Sendcommand("AT+JOIN?");
@@ -232,7 +230,7 @@ namespace Setting_Management
                 recvStr_data1 = spManager2.Readline();
 
                 // 读剩余行数据
-                recvStr_data2 = spManager2.Readline();
+                spManager2.Readline();
             }
             // Order matters here. A reply containing "unjoined" also contains "joined", so the
             // "unjoined" test must run before the "joined" test. If none of the three words
@@ -334,7 +332,7 @@ namespace Setting_Management
             }
             else if (updateMode == 1)
             {
-                DateTime dtStart = System.DateTime.Now;
+                DateTime dtStart = DateTime.Now;
 
                 if (strUpgradeFileFullName == null)
                 {
@@ -404,7 +402,7 @@ namespace Setting_Management
                 spManager.Wait();
                 spManager.ReadLines();
 
-                DateTime dtStart = System.DateTime.Now;
+                DateTime dtStart = DateTime.Now;
                 var progressIndicator = new Progress<int>(value =>
                 {
                     uiProcessBar2.Value = value;
@@ -466,7 +464,7 @@ namespace Setting_Management
                 // The frame is "E1", then the payload length in bytes as four hex digits, then the
                 // payload. ImagePackage items are hex text with two characters per byte, so a
                 // 512-character item is 256 bytes, written as "0100".
-                spManager.SendcommandUPMCU("E1" + ((ImagePackage[i].Length / 2)).ToString("X4") + ImagePackage[i]);
+                spManager.SendcommandUPMCU("E1" + (ImagePackage[i].Length / 2).ToString("X4") + ImagePackage[i]);
                 // Sending alone only reaches 95%, and the caller sets 100 only after E3 succeeds.
                 // For example, with 40 packets, i = 19 gives 20 * 95 / 40 = 47.
                 var value = (int)((i + 1) * 95d / ImagePackage.Count); // 计算进度
@@ -507,7 +505,7 @@ namespace Setting_Management
                         {
                             int resend = answer2[j];
                             Console.WriteLine("重发第" + resend + "包");
-                            spManager.SendcommandUPMCU("E1" + ((ImagePackage[resend].Length / 2)).ToString("X4") + ImagePackage[resend]);
+                            spManager.SendcommandUPMCU("E1" + (ImagePackage[resend].Length / 2).ToString("X4") + ImagePackage[resend]);
                             spManager.WaitUP();
                         }
                     }
@@ -551,7 +549,7 @@ namespace Setting_Management
             while (!bEof)
             {
                 //OTA框小块加载，这一部分计算下次拼接包比例
-                var value = (int)(((nSeq) / (double)(count)) * 100);
+                var value = (int)(nSeq / (double)count * 100);
                 progress.Report(value);
 
                 // m_nCurIndex is passed by ref so the read position can carry over from one packet
@@ -585,7 +583,7 @@ namespace Setting_Management
             bool bIsSuccessful = false;
 
             // The frame is built once and resent unchanged on every retry.
-            string strCmdFrame = Protocol.CmdFrame(227, lsPktData);//CMD = 227 (0x00E3 桌面托盘升级指令)
+            string strCmdFrame = Protocol.CmdFrame((UInt16)Protocol.m_enCmdType.Write, lsPktData);//CMD = 0x00E3 桌面托盘升级指令
 
             Console.WriteLine("正在发送第" + nSeq + "包升级数据");
             int nWaitAckCount = 0;
@@ -607,7 +605,7 @@ namespace Setting_Management
                 if (SerialPortRecv != null)
                 {
                     bParseSuccessful = protocol.Parse_RetData(SerialPortRecv);
-                    if (bParseSuccessful && protocol.m_ucRet_StateCode == 0x00)
+                    if (bParseSuccessful && protocol.m_ucRet_StateCode == (byte)Protocol.m_enCmdStatus.Success)
                     {
                         Console.WriteLine("当前帧信息" + protocol.FrameInfo());
                         bIsSuccessful = true;
@@ -632,7 +630,7 @@ namespace Setting_Management
         {
 
         }
-        // 功能10 mcu文件升级
+        // mcu文件升级
         private void uiButton19_Click_1(object sender, EventArgs e)
         {
             // 设置文件对话框
@@ -671,7 +669,7 @@ namespace Setting_Management
                 }
             }
         }
-        // 功能10 MCU升级
+        // MCU升级
         private async void uiButton20_Click(object sender, EventArgs e)
         {
             if (baudrate == "1200" || baudrate == "2400" || baudrate == "4800")
@@ -685,7 +683,7 @@ namespace Setting_Management
                 }
             }
 
-            DateTime dtStart = System.DateTime.Now;
+            DateTime dtStart = DateTime.Now;
 
             if (strUpgradeFileFullName1 == null)
             {
@@ -753,7 +751,7 @@ namespace Setting_Management
                     return;
                 }
 
-                spManager2.SendcommandUPMCU("E1" + ((ImagePackage[i].Length / 2)).ToString("X4") + ImagePackage[i]);
+                spManager2.SendcommandUPMCU("E1" + (ImagePackage[i].Length / 2).ToString("X4") + ImagePackage[i]);
                 var value = (int)((i + 1) * 95d / ImagePackage.Count); // 计算进度
                 progress.Report(value);
             }
@@ -786,7 +784,7 @@ namespace Setting_Management
                         {
                             int resend = answer2[j];
                             Console.WriteLine("重发第" + resend + "包");
-                            spManager2.SendcommandUPMCU("E1" + ((ImagePackage[resend].Length / 2)).ToString("X4") + ImagePackage[resend]);
+                            spManager2.SendcommandUPMCU("E1" + (ImagePackage[resend].Length / 2).ToString("X4") + ImagePackage[resend]);
                             spManager2.WaitUP();
                         }
                     }

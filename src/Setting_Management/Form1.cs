@@ -377,14 +377,10 @@ namespace Setting_Management
                                           ? "05"
                                           : "default_value");
 
-            string response = null;
-            string signalResponse = null;
-            string parseSignalResponse = null;
-
             spManager.Sendcommand(command);
-            response = spManager.ReadToEndSignal();
+            string response = spManager.ReadToEndSignal();
             spManager.Sendcommand(symbolCommand);
-            signalResponse = spManager.ReadToEndSignal();
+            string signalResponse = spManager.ReadToEndSignal();
 
             // Both replies must be present, and OK in either one counts as success.
             if (response != null && signalResponse != null)
@@ -461,7 +457,7 @@ namespace Setting_Management
             //将所有下拉框恢复第一项
             for (int i = 0; i < 12; i++)
             {
-                var comboBoxName = "uicomboBox" + (i + 1);
+                var comboBoxName = "uiComboBox" + (i + 1);
                 var comboBox = Controls.Find(comboBoxName, true).FirstOrDefault() as UIComboBox;
                 if (comboBox != null)
                 {
@@ -518,8 +514,7 @@ namespace Setting_Management
                 { uiComboBox21.SelectedItem?.ToString(), uiComboBox22.SelectedItem.ToString(), "8",
                   uiComboBox23.SelectedItem.ToString(), uiComboBox24.SelectedItem.ToString()};
                 // 在控制台打印列表的内容
-                string output = string.Join(", ", parameters);
-                Console.WriteLine(output);
+                Console.WriteLine(string.Join(", ", parameters));
 
                 // 获取串口配置窗口配置的串口信息           
                 if (serialPorts.Contains(uiComboBox21.SelectedItem))
@@ -541,11 +536,11 @@ namespace Setting_Management
                             spManager2.Sendcommand("AT+EUI?");
                             // The EUI reply is read as two lines, and the first is shown as the
                             // device number.
-                            var response01 = spManager2.Readline();
-                            var response02 = spManager2.Readline();
+                            var deviceId = spManager2.Readline();
+                            spManager2.Readline();
 
                             uiLabel7.Text = "串口已打开";
-                            uiLabel8.Text = response01;
+                            uiLabel8.Text = deviceId;
                             spManager2.MonitorStart();
                         }
                         else
@@ -759,12 +754,10 @@ namespace Setting_Management
             var baseChannel = groupIndex * 50 + (positionInGroup < 44 ? (positionInGroup / 4) * 4 : 44);
 
             //AT指令锁频
-            string response = null;
-            string signalResponse = null;
             spManager2.Sendcommand("AT+FREQ=DL," + baseChannel);
             //解析返回结果
-            response = spManager2.Readline();
-            signalResponse = spManager2.Readline();
+            string response = spManager2.Readline();
+            string signalResponse = spManager2.Readline();
 
             if (response != null && signalResponse != null)
             {

@@ -5,16 +5,12 @@ namespace Setting_Management
 {
     public partial class Form2 : UIForm
     {
-        /// <summary>
-        /// Enter triggers the add button.
-        /// </summary>
         private readonly Form1 _parentForm;
-        private Form1 parentForm;
 
         public Form2(Form1 parentForm)
         {
             InitializeComponent();
-            AcceptButton = uiButton5;
+            AcceptButton = uiButton5;    // Enter triggers the add button.
             MaximizeBox = false;         // 禁用窗口最大化按钮  
             MinimizeBox = false;         // 禁用窗口最小化按钮
             _parentForm = parentForm;
